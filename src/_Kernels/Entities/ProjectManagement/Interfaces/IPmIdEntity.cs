@@ -1,0 +1,9 @@
+using System;
+
+namespace GALREVAN.ProjectManagement.Entities.Interfaces
+{
+    public interface IPmIdEntity
+    {
+        Guid Id { get; }
+    }
+}

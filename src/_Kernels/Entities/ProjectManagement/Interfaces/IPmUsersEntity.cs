@@ -1,0 +1,14 @@
+using System.Collections.Generic;
+
+namespace GALREVAN.ProjectManagement.Entities.Interfaces
+{
+    public interface IPmUsersEntity
+    {
+        List<string> OwnerObj { get; set; }
+        List<string> ManagementObj { get; set; }
+        List<string> SupervisorObj { get; set; }
+        List<string> CoordinatorObj { get; set; }
+        List<string> AssigneeObj { get; set; }
+        List<string> ViewerObj { get; set; }
+    }
+}
