@@ -1,0 +1,6 @@
+namespace GALREVAN.Framework.Entities
+{
+    public abstract class BaseEntity
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace GALREVAN.Framework.Entities.Interfaces
+{
+    public interface ICodeEntity
+    {
+        string Code { get; set; }
+    }
+}

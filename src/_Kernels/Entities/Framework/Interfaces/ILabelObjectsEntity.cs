@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace GALREVAN.Framework.Entities.Interfaces
+{
+    public interface ILabelObjectsEntity
+    {
+        List<LabelsObj> LabelsObjs { get; set; }
+    }
+}

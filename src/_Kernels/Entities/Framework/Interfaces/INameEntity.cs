@@ -1,0 +1,7 @@
+namespace GALREVAN.Framework.Entities.Interfaces
+{
+    public interface INameEntity
+    {
+        string Name { get; set; }
+    }
+}
