@@ -142,6 +142,7 @@ namespace GALREVAN.ProjectManagement.Entities.Tests
             Assert.Empty(Invalid(new PmTask { Code = "T1", Name = "Design", Priority = 45 }));
             Assert.Empty(Invalid(new PmProject { Code = "WEB", Name = "Website" }));
             Assert.Empty(Invalid(new PmWorklog { RelatedObjectId = Guid.NewGuid(), Title = "Sketches" }));
+            Assert.Empty(Invalid(new PmTaskRelation { Object1Key = Guid.NewGuid(), Object2Key = "T2", RelationTypeObj = RelationTypeEnums.Block }));
         }
 
         private static string[] Invalid(object entity)

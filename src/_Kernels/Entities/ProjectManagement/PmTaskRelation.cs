@@ -23,8 +23,8 @@ namespace GALREVAN.ProjectManagement.Entities
         public virtual string Object2Key { get; set; }
         [StringLength(500)]
         public virtual string Object2Name { get; set; }
-        [StringLength(50)]
         public virtual byte? RelationTypeValue { get; set; }
+        [StringLength(50)]
         public virtual string RelationType { get; set; }
         [NotMapped]
         public virtual RelationTypeEnums RelationTypeObj
