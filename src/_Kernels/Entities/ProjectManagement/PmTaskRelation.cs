@@ -43,7 +43,7 @@ namespace GALREVAN.ProjectManagement.Entities
             set
             {
                 RelationTypeValue = (byte)value;
-                RelationType = value.ToString() ?? "";
+                RelationType = value.ToString();
             }
         }
         public string MetadataContent { get; set; }
